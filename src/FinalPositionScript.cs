@@ -92,6 +92,9 @@ public class FinalPositionScript : MonoBehaviour
 		if (other.GetComponent<Collider> ().tag.Equals ("Player")) {
 			isInParkingPosition = true;
 			parkingImage.gameObject.SetActive (true);
+		} else if (other.GetComponent<Collider> ().tag.Equals ("Passenger")) {
+			// The walking passenger reaching the bus boards it.
+			PassengerCount++;
 		}
 	}
 

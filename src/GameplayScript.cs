@@ -53,6 +53,7 @@ public class GameplayScript : MonoBehaviour
 		foreach (GameObject button in GameButtons) {
 			button.SetActive (true);
 		}
+		isGameStarted = true;
 		// Controls defaults to 2. Mode 1 hides buttons 0 and 1, mode 2 hides button 2; GameButtons
 		// needs at least three entries.
 		int i = PlayerPrefs.GetInt ("Controls", 2);
