@@ -118,11 +118,13 @@ public class ExitCarScript : MonoBehaviour
 
 	public void InvokeGameCompleteAfterDance ()
 	{
+		FindObjectOfType<GameplayScript> ().stopTimer = true;
 		Invoke ("Gamecomplete", 18f);
 	}
 
 	public void InvokeGameCompleteWithoutDance ()
 	{
+		FindObjectOfType<GameplayScript> ().stopTimer = true;
 		Invoke ("Gamecomplete", 2f);
 	}
 

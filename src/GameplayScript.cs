@@ -20,7 +20,7 @@ public class GameplayScript : MonoBehaviour
 	public GameObject nitrobutton;
 	public GameObject resetbutton;
 	public AudioSource nitrobuttonsound;
-	bool stopTimer;
+	public bool stopTimer;
 	public GameObject failedText;
 	float threeStarsValue;
 	float twoStarsValue;

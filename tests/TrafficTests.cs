@@ -155,7 +155,7 @@ public class TrafficTests : SceneTest
 	[Fact]
 	public void FineCheckpointLeadsToTheDanceAndCompletesTheLevel ()
 	{
-		Level level = new Level (90f);
+		Level level = new Level (10f);
 		ExitCarScript exit = ExitCar (level);
 		ChallanPositionScript challan = Checkpoint (exit);
 		exit.MyJoystick.SetActive (true);
@@ -177,6 +177,7 @@ public class TrafficTests : SceneTest
 		Assert.True (exit.DanceDialog.activeSelf);
 
 		GameObject harry = exit.PlayerAnimator.transform.FindChild ("Harry").gameObject;
+		level.gameplay.ShowGameButtons ();
 		exit.DanceDialogYesButtonClicked ();
 		Assert.False (exit.DanceDialog.activeSelf);
 		Time.Advance (1f);
@@ -189,12 +190,13 @@ public class TrafficTests : SceneTest
 		Assert.False (level.gameplay.GameCompleteDialog.activeSelf);
 		Time.Advance (0.2f);
 		Assert.True (level.gameplay.GameCompleteDialog.activeSelf);
+		Assert.False (level.gameplay.GameFailDialog.activeSelf);
 	}
 
 	[Fact]
 	public void FineDialogShowsOnceAndNoSkipsTheDance ()
 	{
-		Level level = new Level (90f);
+		Level level = new Level (1f);
 		ExitCarScript exit = ExitCar (level);
 		ChallanPositionScript challan = Checkpoint (exit);
 		challan.gameObject.SendMessage ("OnTriggerEnter", Tagged ("challan"));
@@ -202,10 +204,12 @@ public class TrafficTests : SceneTest
 		challan.gameObject.SendMessage ("OnTriggerEnter", Tagged ("challan"));
 		Assert.Equal (0.5f, PlayerPrefs.GetFloat ("JoyStickValX"));
 
+		level.gameplay.ShowGameButtons ();
 		exit.DanceDialogNoButtonClicked ();
 		Time.Advance (1.9f);
 		Assert.False (level.gameplay.GameCompleteDialog.activeSelf);
 		Time.Advance (0.2f);
 		Assert.True (level.gameplay.GameCompleteDialog.activeSelf);
+		Assert.False (level.gameplay.GameFailDialog.activeSelf);
 	}
 }
