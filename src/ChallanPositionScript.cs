@@ -25,7 +25,7 @@ public class ChallanPositionScript : MonoBehaviour
 	{
 		// Only a collider tagged "challan" triggers it; the activeInHierarchy check stops repeat
 		// entries from reopening an already shown dialog.
-		if (other.GetComponent<Collider>().tag.Equals ("challan")) {
+		if (other.tag.Equals ("challan")) {
 			if (!challandialouge.activeInHierarchy) {
 				// Stored joystick axes are zeroed so movement stops while the joystick is hidden.
 				PlayerPrefs.SetFloat ("JoyStickValX", 0f);

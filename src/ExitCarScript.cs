@@ -49,31 +49,31 @@ public class ExitCarScript : MonoBehaviour
 		FindObjectOfType<GameplayScript> ().HideGameButtons ();
 		// All four buses turn kinematic so none moves while the player is on foot;
 		// CarKinematicFalse undoes this.
-		carKinematic1.GetComponent<Rigidbody> ().isKinematic = true;
-		carKinematic2.GetComponent<Rigidbody> ().isKinematic = true;
-		carKinematic3.GetComponent<Rigidbody> ().isKinematic = true;
-		carKinematic4.GetComponent<Rigidbody> ().isKinematic = true;
+		carKinematic1.isKinematic = true;
+		carKinematic2.isKinematic = true;
+		carKinematic3.isKinematic = true;
+		carKinematic4.isKinematic = true;
 
 		// SelectedBus defaults to 1; any value outside 1 to 4 leaves the player where it already
 		// stands.
 		int selectedBus = PlayerPrefs.GetInt ("SelectedBus", 1);
 		if (selectedBus == 1) {
-			player.transform.position = playerPos1.transform.position;
+			player.transform.position = playerPos1.position;
 		} else if (selectedBus == 2) {
-			player.transform.position = playerPos2.transform.position;
+			player.transform.position = playerPos2.position;
 		} else if (selectedBus == 3) {
-			player.transform.position = playerPos3.transform.position;
+			player.transform.position = playerPos3.position;
 		} else if (selectedBus == 4) {
-			player.transform.position = playerPos4.transform.position;
+			player.transform.position = playerPos4.position;
 		}
 	}
 	
 	public void CarKinematicFalse ()
 	{
-		carKinematic1.GetComponent<Rigidbody> ().isKinematic = false;
-		carKinematic2.GetComponent<Rigidbody> ().isKinematic = false;
-		carKinematic3.GetComponent<Rigidbody> ().isKinematic = false;
-		carKinematic4.GetComponent<Rigidbody> ().isKinematic = false;
+		carKinematic1.isKinematic = false;
+		carKinematic2.isKinematic = false;
+		carKinematic3.isKinematic = false;
+		carKinematic4.isKinematic = false;
 	}
 
 	public void OkButtonclicked ()
@@ -110,7 +110,7 @@ public class ExitCarScript : MonoBehaviour
 		Dancesound.enabled = true;
 		// The child "Harry" is detached first so it stays visible when PlayerAnimator is
 		// deactivated.
-		PlayerAnimator.transform.FindChild ("Harry").gameObject.transform.parent = null;
+		PlayerAnimator.transform.FindChild ("Harry").parent = null;
 		FakePoliceMan.SetActive (true);
 		FakePoliceMan.transform.position = PlayerAnimator.transform.position;
 		PlayerAnimator.SetActive (false);

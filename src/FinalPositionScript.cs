@@ -89,10 +89,10 @@ public class FinalPositionScript : MonoBehaviour
 	
 	void OnTriggerEnter (Collider other)
 	{
-		if (other.GetComponent<Collider> ().tag.Equals ("Player")) {
+		if (other.tag.Equals ("Player")) {
 			isInParkingPosition = true;
 			parkingImage.gameObject.SetActive (true);
-		} else if (other.GetComponent<Collider> ().tag.Equals ("Passenger")) {
+		} else if (other.tag.Equals ("Passenger")) {
 			// The walking passenger reaching the bus boards it.
 			PassengerCount++;
 		}
@@ -103,7 +103,7 @@ public class FinalPositionScript : MonoBehaviour
 	/// </summary>
 	void OnTriggerExit (Collider other)
 	{
-		if (other.GetComponent<Collider> ().tag.Equals ("Player")) {
+		if (other.tag.Equals ("Player")) {
 			isInParkingPosition = false;
 			parkingImage.fillAmount = 0f;
 			parkingImage.gameObject.SetActive (false);

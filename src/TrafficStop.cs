@@ -46,7 +46,7 @@ public class TrafficStop : MonoBehaviour {
 			WheelRotationTrue();
 			if(parkingpath.activeInHierarchy){
 				parkingpath.SetActive(false);
-				TrafficCar.gameObject.GetComponent<SWS.splineMove>().Resume();
+				TrafficCar.GetComponent<SWS.splineMove>().Resume();
 				stopcarbuttonimage.enabled = true;
 	         
 			}
@@ -58,17 +58,17 @@ public class TrafficStop : MonoBehaviour {
 	/// </summary>
 	public void StopCarClicked(){
 
-		TrafficCar.gameObject.transform.FindChild("parking pathParent").transform.GetChild(0).gameObject.SetActive(true);
-		TrafficCar.gameObject.GetComponent<SWS.splineMove>().Pause();
+		TrafficCar.transform.FindChild("parking pathParent").GetChild(0).gameObject.SetActive(true);
+		TrafficCar.GetComponent<SWS.splineMove>().Pause();
 		stopcarButton.SetActive(false);
 		stopcarbuttonimage.enabled = false;
 		ExitCarScript.FindObjectOfType<ExitCarScript>().ExitCarClicked();
 		print("Working");
 	}
 	public void WheelRotationFalse(){
-		car.gameObject.GetComponent<wheelrotation>().enabled = false;
+		car.GetComponent<wheelrotation>().enabled = false;
 	}
 	public void WheelRotationTrue(){
-		car.gameObject.GetComponent<wheelrotation>().enabled = true;
+		car.GetComponent<wheelrotation>().enabled = true;
 	}
 }
