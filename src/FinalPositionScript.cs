@@ -82,9 +82,9 @@ public class FinalPositionScript : MonoBehaviour
 	public void DoorOpenButtonClicked ()
 	{
 		Characters.SetActive (true);
-		GameObject passedParkObject = this.transform.FindChild ("Characters").gameObject;
-		passedParkObject.transform.GetChild (0).GetComponent<splineMove> ().enabled = true;
-		passedParkObject.transform.GetChild (0).GetComponent<Animator> ().SetBool ("walk", true);
+		Transform charactersChild = this.transform.FindChild ("Characters");
+		charactersChild.GetChild (0).GetComponent<splineMove> ().enabled = true;
+		charactersChild.GetChild (0).GetComponent<Animator> ().SetBool ("walk", true);
 	}
 	
 	void OnTriggerEnter (Collider other)

@@ -56,11 +56,11 @@ public class GameplayScript : MonoBehaviour
 		isGameStarted = true;
 		// Controls defaults to 2. Mode 1 hides buttons 0 and 1, mode 2 hides button 2; GameButtons
 		// needs at least three entries.
-		int i = PlayerPrefs.GetInt ("Controls", 2);
-		if (i == 1) {
+		int controls = PlayerPrefs.GetInt ("Controls", 2);
+		if (controls == 1) {
 			GameButtons [0].SetActive (false);
 			GameButtons [1].SetActive (false);
-		} else if (i == 2) {
+		} else if (controls == 2) {
 			GameButtons [2].SetActive (false);
 		}
 	}

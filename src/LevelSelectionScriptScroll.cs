@@ -7,8 +7,6 @@ public class LevelSelectionScriptScroll : MonoBehaviour
 	void Start ()
 	{
 		Time.timeScale = 1;
-		int levels = PlayerPrefs.GetInt ("totalLevels", 1);
-	
 	}
 	
 	/// <summary>

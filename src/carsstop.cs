@@ -20,9 +20,7 @@ public class carsstop : MonoBehaviour {
 			print ("cars stop");
 			other.GetComponent<SWS.splineMove>().Pause ();
             print("traffic stop");
-			TrafficStop[] findscript  = FindObjectsOfType<TrafficStop>();
-			
-			foreach (TrafficStop obj in findscript){
+			foreach (TrafficStop obj in FindObjectsOfType<TrafficStop>()){
 				obj.WheelRotationFalse();
 			}
 		}
@@ -35,9 +33,7 @@ public class carsstop : MonoBehaviour {
 		if (other.gameObject.CompareTag("trafficstop"))
 		{
 			other.GetComponent<SWS.splineMove>().Resume ();
-			TrafficStop[] findscript  = FindObjectsOfType<TrafficStop>();
-			
-			foreach (TrafficStop obj in findscript){
+			foreach (TrafficStop obj in FindObjectsOfType<TrafficStop>()){
 				obj.WheelRotationTrue();
 			}
 		}

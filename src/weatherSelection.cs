@@ -10,9 +10,9 @@ public class weatherSelection : MonoBehaviour {
 	/// Saves the sky choice, then shows the loading screen and an interstitial before loading
 	/// BusSelection.
 	/// </summary>
-	public void WeatherSelection(int x)
+	public void WeatherSelection(int sky)
 	{
-		PlayerPrefs.SetInt("sky",x);
+		PlayerPrefs.SetInt("sky",sky);
 
 		loadingSceen.SetActive(true);
 		ShowAd();
