@@ -117,7 +117,7 @@ public class GameplayScript : MonoBehaviour
 		// The reward is 1000 times the level, e.g. level 3 adds 3000 cash.
 		int userCash = PlayerPrefs.GetInt ("UserCash");
 		userCash += 1000 * currentLevel;
-		RewardText.text = 1000 * currentLevel + string.Empty;
+		RewardText.text = (1000 * currentLevel).ToString ();
 		PlayerPrefs.SetInt ("UserCash", userCash);
 		// Only finishing the highest unlocked level unlocks the next one; replays of earlier
 		// levels unlock nothing.

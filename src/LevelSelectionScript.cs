@@ -43,13 +43,13 @@ public class LevelSelectionScript : MonoBehaviour
 		PlayerPrefs.SetInt ("CurrentLevel", selectedLevel + 1);
 		GameObject obj = GameObject.Find ("Locks");
 		// Needs 20 children under "Locks", in level order.
-		for (int i = 0; i < 20; i++) {
+		for (int i = 0; i < locks.Length; i++) {
 			locks [i] = obj.transform.GetChild (i).gameObject;
 		}
 
 		// All locks are turned on first, then the first `levels` are cleared; the Length bound
 		// keeps values above 20 in range.
-		for (int i = 0; i < 20; i++) {
+		for (int i = 0; i < locks.Length; i++) {
 			locks [i].SetActive (true);
 		}
 
